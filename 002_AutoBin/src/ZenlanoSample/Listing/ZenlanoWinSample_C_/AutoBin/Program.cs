@@ -1,0 +1,18 @@
+using System;
+using System.Windows.Forms;
+
+namespace AutoBin
+{
+    static class Program
+    {
+        /// ------------------------------------------------
+        /// <summary>
+        ///     アプリケーションのメイン エントリ ポイントです。 </summary>
+        /// ------------------------------------------------
+        [STAThread]
+        static void Main()
+        {
+            Application.Run(new frmMain());
+        }
+    }
+}

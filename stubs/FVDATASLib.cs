@@ -1,0 +1,19 @@
+// 代替（スタブ）: Zenlano のデータ型ライブラリ FVDATASLib の矩形（処理範囲）。
+namespace FVDATASLib
+{
+    public interface FvRectangle
+    {
+        double xs { get; set; }
+        double ys { get; set; }
+        double xe { get; set; }
+        double ye { get; set; }
+    }
+
+    public class FvRectangleClass : FvRectangle
+    {
+        public double xs { get; set; }
+        public double ys { get; set; }
+        public double xe { get; set; }
+        public double ye { get; set; }
+    }
+}
