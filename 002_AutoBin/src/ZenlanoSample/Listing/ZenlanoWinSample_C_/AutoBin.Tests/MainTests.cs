@@ -149,7 +149,7 @@ namespace AutoBin.Tests
                     bool[] refused = "7\ba-.".Select(c =>
                     {
                         KeyPressEventArgs e = new KeyPressEventArgs(c);
-                        typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(txt, new object[] { e });
+                        Ui.Raise(txt, "OnKeyPress", e);
                         return e.Handled;
                     }).ToArray();
                     Assert.Equal(new[] { false, false, true, true, true }, refused);

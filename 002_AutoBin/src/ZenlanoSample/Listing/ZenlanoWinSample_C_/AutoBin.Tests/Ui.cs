@@ -128,6 +128,13 @@ namespace AutoBin.Tests
             return img;
         }
 
+        /// <summary>
+        ///     利用者の操作として、コントロールのイベント（OnKeyPress など）を起こします。 </summary>
+        public static void Raise(Control ctl, string strMethod, EventArgs e)
+        {
+            typeof(Control).GetMethod(strMethod, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(ctl, new object[] { e });
+        }
+
         public static string TempFile(string strName)
         {
             return Path.Combine(Path.GetTempPath(), "AutoBin.Tests." + strName);
