@@ -13,7 +13,6 @@ namespace AxFVXCOMDISPLAYEXLib
 
         public AxZenlanoDisplayEx() : base(true)
         {
-            DoubleBuffered = true;
         }
 
         public void CreateDisplay()

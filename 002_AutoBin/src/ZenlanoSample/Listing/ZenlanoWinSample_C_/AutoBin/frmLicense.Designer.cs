@@ -36,7 +36,7 @@ namespace AutoBin
             this.txtLicense.ReadOnly = true;
             this.txtLicense.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.txtLicense.Size = new System.Drawing.Size(400, 160);
-            this.txtLicense.TabIndex = 0;
+            this.txtLicense.TabIndex = 2;
             this.txtLicense.Text = "使用許諾\r\n\r\n"
                 + "本プログラムは Zenlano 画像処理コントロールのサンプル（自動2値化）です。\r\n"
                 + "本プログラムは使用例を示すためのもので、動作や結果について一切の保証はありません。\r\n"
@@ -49,7 +49,7 @@ namespace AutoBin
             this.btnAgree.Location = new System.Drawing.Point(236, 182);
             this.btnAgree.Name = "btnAgree";
             this.btnAgree.Size = new System.Drawing.Size(85, 28);
-            this.btnAgree.TabIndex = 1;
+            this.btnAgree.TabIndex = 0;
             this.btnAgree.Text = "同意する";
             this.btnAgree.UseVisualStyleBackColor = true;
             // 
@@ -59,7 +59,7 @@ namespace AutoBin
             this.btnDisagree.Location = new System.Drawing.Point(327, 182);
             this.btnDisagree.Name = "btnDisagree";
             this.btnDisagree.Size = new System.Drawing.Size(85, 28);
-            this.btnDisagree.TabIndex = 2;
+            this.btnDisagree.TabIndex = 1;
             this.btnDisagree.Text = "同意しない";
             this.btnDisagree.UseVisualStyleBackColor = true;
             // 
