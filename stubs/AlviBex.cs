@@ -172,13 +172,8 @@ namespace AxAlviBex
                     int t = Otsu(h, out dblSep);
                     if (dblSep < intSep)
                     {
-                        double n = 0, s = 0, s2 = 0;
-                        for (int i = 0; i < 256; i++)
-                        {
-                            n += h[i];
-                            s += (double)i * h[i];
-                            s2 += (double)i * i * h[i];
-                        }
+                        double n, s, s2;
+                        Moments(h, out n, out s, out s2);
                         double dblAve = s / n;
                         double dblStdDev = Math.Sqrt(Math.Max(0, s2 / n - dblAve * dblAve));
                         // 背景なら全て 0、そうでなければ全て 255
@@ -303,19 +298,26 @@ namespace AxAlviBex
         }
 
         /// <summary>
-        ///     判別分析法の閾値（この値以上が上のクラス）と分離度（クラス間分散 / 全分散 ％）。
-        ///     一様なら最大値 + 1（全て下のクラス）。 </summary>
-        private static int Otsu(int[] hist, out double dblSep)
+        ///     ヒストグラムの画素数、濃度の和、濃度の二乗の和 </summary>
+        private static void Moments(int[] hist, out double n, out double s, out double s2)
         {
-            double n = 0, s = 0, s2 = 0;
-            int intThreshold = 0;
+            n = s = s2 = 0;
             for (int i = 0; i < 256; i++)
             {
                 n += hist[i];
                 s += (double)i * hist[i];
                 s2 += (double)i * i * hist[i];
-                intThreshold = hist[i] > 0 ? i + 1 : intThreshold;
             }
+        }
+
+        /// <summary>
+        ///     判別分析法の閾値（この値以上が上のクラス）と分離度（クラス間分散 / 全分散 ％）。
+        ///     一様なら最大値 + 1（全て下のクラス）。 </summary>
+        private static int Otsu(int[] hist, out double dblSep)
+        {
+            double n, s, s2;
+            Moments(hist, out n, out s, out s2);
+            int intThreshold = Array.FindLastIndex(hist, c => c > 0) + 1;
             double dblBest = 0, n0 = 0, s0 = 0;
             for (int t = 1; t < 256; t++)
             {

@@ -82,18 +82,23 @@ namespace AxFVXCOMROILib
             frm.CancelButton = btnCancel;
 
             // ドラッグ: 押した点が (xs, ys)、現在の点が (xe, ye)
+            MouseEventHandler dragTo = (s, e) =>
+            {
+                drag[2] = Math.Min(Math.Max(e.X, 0), m_intWidth - 1);
+                drag[3] = Math.Min(Math.Max(e.Y, 0), m_intHeight - 1);
+                display.Invalidate();
+            };
             display.MouseDown += (s, e) =>
             {
-                drag[0] = drag[2] = Math.Min(Math.Max(e.X, 0), m_intWidth - 1);
-                drag[1] = drag[3] = Math.Min(Math.Max(e.Y, 0), m_intHeight - 1);
+                dragTo(s, e);
+                drag[0] = drag[2];
+                drag[1] = drag[3];
             };
             display.MouseMove += (s, e) =>
             {
                 if (e.Button == MouseButtons.Left)
                 {
-                    drag[2] = Math.Min(Math.Max(e.X, 0), m_intWidth - 1);
-                    drag[3] = Math.Min(Math.Max(e.Y, 0), m_intHeight - 1);
-                    display.Invalidate();
+                    dragTo(s, e);
                 }
             };
             display.Paint += (s, e) =>
