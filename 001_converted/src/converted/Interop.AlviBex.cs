@@ -26,10 +26,8 @@ namespace AlviBex
 
 		private void Init()
 		{
-			System.Runtime.InteropServices.ComTypes.IConnectionPoint val = null;
 			Guid guid = new Guid(new byte[] { 47, 88, 79, 27, 249, 121, 213, 17, 142, 56, 0, 2, 68, 4, 120, 123 });
-			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out val);
-			m_ConnectionPoint = (System.Runtime.InteropServices.ComTypes.IConnectionPoint)(object)val;
+			m_ConnectionPointContainer.FindConnectionPoint(ref guid, out m_ConnectionPoint);
 			m_aEventSinkHelpers = new ArrayList();
 		}
 
