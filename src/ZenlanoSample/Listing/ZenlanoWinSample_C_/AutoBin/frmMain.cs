@@ -48,7 +48,7 @@ namespace AutoBin
             cmbAutoBin.Items.Insert(5, "最小値・最大値範囲内");
             cmbAutoBin.Items.Insert(6, "局所領域平均値");
             cmbAutoBin.Items.Insert(7, "分割領域閾値");
-            cmbAutoBin.SelectedIndex = (0);
+            cmbAutoBin.SelectedIndex = 0;
 
             //イメージオブジェクトを表示
             axZenlanoDisplayEx1.CreateDisplay();
